@@ -1,0 +1,20 @@
+namespace JJXC
+{
+    /// <summary>
+    /// All static, so one shared copy; CP is false and numbers zero until set.
+    /// </summary>
+    internal struct XX_Cheng
+    {
+        public static byte TL;          //题量
+        public static byte SJGS;        //随机公式（0默认是+-*/减法，1是加法）
+        public static int SJFW;         //随机范围
+        public static int WS;           //位数
+        public static int CS;           //底数
+        public static byte FH;          //符号
+        public static int W;            //空白位数
+        public static bool CP;          //重复计数
+        public static int CCC;          //错题计数
+        public static byte BLXS;        //百量系数
+        public static byte CLX;
+    }
+}

@@ -1,0 +1,24 @@
+namespace JJXC
+{
+    /// <summary>
+    /// Static fields only; nothing resets them between uses unless code does.
+    /// </summary>
+    internal struct XX_Chu
+    {
+        public static byte TL;          //题量
+        public static byte SJGS;        //随机公式（0默认是+-*/减法，1是加法）
+        public static int SJFW;         //随机范围
+        public static int WS;           //位数
+        public static int CS;           //底数
+        public static byte FH;          //符号
+        public static int W;            //空白位数
+        public static bool CP;          //重复计数
+        public static int CCC;          //错题计数
+        /// <summary>
+        /// A byte, so values stay within 0–255.
+        /// </summary>
+        public static byte CFYS;        //除法要不要余数
+        public static byte BLXS;        //百量系数
+        public static byte CLX;
+    }
+}
