@@ -14,6 +14,7 @@ namespace JJXC
         public static Form L_F;  //练习窗体
         public static byte BZ;   //难度等级，密度值
         public static byte BZ0;
+        public static bool XSYS; //小数运算
         public static ListBox L_B0;
     }
 }

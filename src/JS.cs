@@ -508,12 +508,14 @@ namespace JJXC
                     do
                     {
                         // The modulo keeps each addend between 0 and maxValue-1. The loop rejects
-                        // addends below minValue and running totals larger than maxValue in size.
+                        // addends below minValue and running totals larger in size than maxValue
+                        // less minValue for each term still to come, so a later term always finds
+                        // room.
                         shu = ra.Next(minValue, maxValue * 9); //被加数
                         shu %= maxValue;
                         arrayNum[i] = shu * ZFH(JJ.FH, ra);
                         a = shu2 + arrayNum[i];
-                    } while (Math.Abs(a) > maxValue || shu < minValue);
+                    } while (Math.Abs(a) > maxValue - minValue * (num - 1 - i) || shu < minValue);
                     // Only the first addend, and the sum of the first two sizes, are checked
                     // against recent questions. After 100 tries a repeat is accepted, so
                     // generation cannot stall.
@@ -527,9 +529,9 @@ namespace JJXC
                 shu2 += arrayNum[i];
 
                 // shuu is 10% of maxValue, rounded down. When the running total comes within that
-                // margin of maxValue and more terms follow, the first term larger than the margin
-                // is moved toward zero by it. With maxValue 100, 60 + 33 = 93 turns 60 into 50 and
-                // the total into 83.
+                // margin of maxValue and more terms follow, the first term among the first six that
+                // is larger than the margin is moved toward zero by it, and the total is summed
+                // again. With maxValue 100, 60 + 33 = 93 turns 60 into 50 and the total into 83.
                 shuu = Math.Floor((double)maxValue * 0.1);
                 if ((i < num - 1) && (Math.Abs(shu2) >= maxValue - shuu))
                 {
@@ -575,7 +577,7 @@ namespace JJXC
                         else
                             arrayNum[5] += (int)shuu;
                     }
-                    shu2 -= (int)shuu;
+                    shu2 = 0; for (int k = 0; k <= i; k++) shu2 += arrayNum[k];  //按调整后的各数重算和
                 }
             }
             i = 0;
@@ -611,10 +613,11 @@ namespace JJXC
             do
             {
                 // The first term lies between maxValue/3 + 1 and maxValue-1, for example 34 to 99
-                // for 100, so there is room to subtract from it.
+                // for 100, and is at least minValue for each term, so there is room to subtract
+                // from it.
                 shu = ra.Next(minValue, maxValue);
             }
-            while (shu < maxValue / 3 + 1);
+            while (shu < maxValue / 3 + 1 || shu < minValue * num);
             arrayNum[0] = shu * ZFH(JJ.FH, ra);
             shu2 = arrayNum[0];
             double shuu;
@@ -627,15 +630,16 @@ namespace JJXC
                     j = 1;
                     do
                     {
-                        // Each subtrahend must leave a remaining difference of at least minValue,
-                        // taken in size when signed numbers are on.
+                        // Each subtrahend must leave a remaining difference of at least minValue for
+                        // itself and for each term still to come, taken in size when signed numbers
+                        // are on, so a later term always finds room.
                         shu = ra.Next(minValue, maxValue * 9); // 被减数
                         shu %= maxValue;
                         arrayNum[i] = shu * ZFH(JJ.FH, ra);
                         shu3 = shu2 - arrayNum[i];
                         if (JJ.FH == 1)
                             shu3 = Math.Abs(shu3);
-                    } while (shu3 < minValue || shu < minValue);
+                    } while (shu3 < minValue * (num - i) || shu < minValue);
                     // Only the second term is checked against recent questions.
                     if (i == 1)
                         j = get_SJ(LS.SZ, LS.TLjs - 1, Math.Abs(arrayNum[1]));
@@ -687,7 +691,7 @@ namespace JJXC
                                 shu2 -= (int)shuu;
                             }
                         }
-                        else if (Math.Abs(arrayNum[3]) > shuu && Math.Abs(arrayNum[3]) > Math.Abs(arrayNum[0]) * 2 / 3)
+                        else if (i >= 3 && Math.Abs(arrayNum[3]) > shuu && Math.Abs(arrayNum[3]) > Math.Abs(arrayNum[0]) * 2 / 3)
                         {
                             if (arrayNum[3] > 0)
                             {
@@ -700,7 +704,7 @@ namespace JJXC
                                 shu2 -= (int)shuu;
                             }
                         }
-                        else if (Math.Abs(arrayNum[4]) > shuu && Math.Abs(arrayNum[4]) > Math.Abs(arrayNum[0]) * 2 / 3)
+                        else if (i >= 4 && Math.Abs(arrayNum[4]) > shuu && Math.Abs(arrayNum[4]) > Math.Abs(arrayNum[0]) * 2 / 3)
                         {
                             if (arrayNum[4] > 0)
                             {
@@ -719,9 +723,9 @@ namespace JJXC
                 {
                     // If the difference drops below minValue plus the margin and terms remain, the
                     // first term is raised by the margin when it stays within maxValue. Otherwise
-                    // a later term larger than both the margin and two thirds of the first is
-                    // reduced. Either way the difference grows by the margin. With maxValue 100,
-                    // 50 - 45 = 5 lifts 50 to 60 and leaves 15.
+                    // the first of terms 1 to 4 already drawn that is larger than both the margin
+                    // and two thirds of the first is reduced. Either way the difference grows by
+                    // the margin. With maxValue 100, 50 - 45 = 5 lifts 50 to 60 and leaves 15.
                     if ((i < num - 1) && (shu2 < minValue + shuu))
                     {
                         if (arrayNum[0] < maxValue + shuu && arrayNum[0] + shuu <= maxValue)
@@ -739,12 +743,12 @@ namespace JJXC
                             arrayNum[2] -= (int)shuu;
                             shu2 += (int)shuu;
                         }
-                        else if (arrayNum[3] > shuu && arrayNum[3] > arrayNum[0] * 2 / 3)
+                        else if (i >= 3 && arrayNum[3] > shuu && arrayNum[3] > arrayNum[0] * 2 / 3)
                         {
                             arrayNum[3] -= (int)shuu;
                             shu2 += (int)shuu;
                         }
-                        else if (arrayNum[4] > shuu && arrayNum[4] > arrayNum[0] * 2 / 3)
+                        else if (i >= 4 && arrayNum[4] > shuu && arrayNum[4] > arrayNum[0] * 2 / 3)
                         {
                             arrayNum[4] -= (int)shuu;
                             shu2 += (int)shuu;

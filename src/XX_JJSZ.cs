@@ -559,8 +559,8 @@ namespace JJXC
                 {
                     XS_JJ.BLXS = 8;
                 }
-                // byte.Parse throws on non-digit text or values above 255, and nothing here
-                // catches it.
+                // The boxes take only digits (QT.KeyPress), so byte.Parse throws only on values
+                // above 255, and nothing here catches it.
                 XS_JJ.TL = byte.Parse(this.textBox1.Text);
                 XS_JJ.SJGS = byte.Parse(this.textBox2.Text);
                 // Accept only 2 to 15 operands and at least one question. One-digit numbers with
@@ -612,7 +612,7 @@ namespace JJXC
         /// </summary>
         private void textBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            QT.KeyPress(e.KeyChar);
+            e.Handled = !QT.KeyPress(e.KeyChar);
         }
 
         /// <summary>
