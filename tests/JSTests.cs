@@ -13,7 +13,7 @@ namespace JJXC.Tests
         }
 
         [Fact]
-        public void AddSubAnswersAreTheValueOfTheQuestionForEverySettingTheDialogAccepts()
+        public async Task AddSubAnswersAreTheValueOfTheQuestionForEverySettingTheDialogAccepts()
         {
             int[] ranges = { 10, 100, 1000, 10000, 100000, SZ.RYSJ };
             string bad = null;
@@ -35,7 +35,7 @@ namespace JJXC.Tests
                                 }
                             }
             });
-            Assert.True(run.Wait(TimeSpan.FromSeconds(120)), "JJJS did not return");
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(120))));   // JJJS 都能返回
             Assert.Null(bad);
         }
 
