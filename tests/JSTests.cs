@@ -36,6 +36,7 @@ namespace JJXC.Tests
                             }
             });
             Assert.Same(run, await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(120))));   // JJJS 都能返回
+            await run;                                                                          // 也没有异常
             Assert.Null(bad);
         }
 
