@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using JJXC;
 using Xunit;
@@ -107,6 +108,10 @@ namespace JJXC.Tests
                 C<RadioButton>(w, "radioButton19").Checked = true;   // 一位数据
                 C<RadioButton>(w, "radioButton18").Checked = true;   // 有符号
                 C<RadioButton>(w, "radioButton12").Checked = true;   // 千分位
+                KeyPressEventArgs e = new KeyPressEventArgs('x');
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(C<TextBox>(w, "textBox1"), new object[] { e });
+                Assert.True(e.Handled);                                   // 字母进不了数字框
                 C<TextBox>(w, "textBox1").Text = "20";
                 C<TextBox>(w, "textBox2").Text = "7";
                 C<Button>(w, "button1").PerformClick();
