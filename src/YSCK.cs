@@ -50,10 +50,10 @@ namespace JJXC
             this.YY = !CT.XSYS && ((CT.BZ == 1 && CT.BZ0 == 2 && CC.CFYS == 1) || (CT.BZ == 3 && HS.CFYS == 1));
             this.label4.Visible = this.YY;
             this.textBox2.Visible = this.YY;
-            this.CT_XT();
+            this.XYT();
         }
 
-        private void CT_XT()        //出题
+        private void XYT()          //下一题
         {
             if (CT.BZ == 0)
             {
@@ -112,7 +112,7 @@ namespace JJXC
             this.listBox1.TopIndex = this.listBox1.Items.Count - 1;
             this.label5.Text = "正确：" + LS.ZQ + "    错误：" + LS.CW;
             this.label6.Text = "本题用时：" + LS.TSJZ + "秒    总用时：" + LS.ZSJZ + "秒";
-            this.CT_XT();
+            this.XYT();
         }
 
         private void button2_Click(object sender, EventArgs e)
