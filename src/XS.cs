@@ -175,11 +175,11 @@ namespace JJXC
                     // their text when joined.
                     if (fz[k] != "" && fz[k].Length >= 1 && fh[k] != ' ')
                     {
-                        // Draws a decimal-place count from 0 to BLXS-1 with equal odds, since
-                        // 2*BLXS values fold evenly under % BLXS. With BLXS 1 every number stays
-                        // whole.
+                        // Draws a decimal-place count from 0 to BLXS, so a number may carry up
+                        // to BLXS places (BLXS 8, 任意数据, reaches the default arm). The 2*BLXS
+                        // values fold unevenly under % (BLXS+1) once BLXS > 1; BLXS 1 gives 0 or 1.
                         j = ra.Next(0, BLXS * 2);
-                        j = j % BLXS;
+                        j = j % (BLXS + 1);
                         switch (j)
                         {
                             case 0: test_hz = 1; break;

@@ -11,14 +11,18 @@ namespace JJXC.Tests
         public void DecimalScalingKeepsTheExpressionAndThePlaces()
         {
             Random ra = new Random(3);
-            Assert.Equal("12+(3*4)", XS.FZ_zfc("12+(3*4)", 1, 1, 10, ra));   // BLXS 1：都是整数
+            int zd1 = 0, zd3 = 0;                                              // 抽到的最多小数位
             for (int k = 0; k < 50; k++)
             {
                 string t = XS.FZ_zfc("12+(3*4)-56/7", 1, 3, 10, ra);
                 Assert.Equal("N+(N*N)-N/N", Regex.Replace(t, "[0-9.]+", "N"));
                 foreach (Match m in Regex.Matches(t, "\\.[0-9]+"))
-                    Assert.InRange(m.Length - 1, 1, 2);                       // 最多 BLXS-1 位小数
+                    zd3 = Math.Max(zd3, m.Length - 1);
+                foreach (Match m in Regex.Matches(XS.FZ_zfc("12+(3*4)", 1, 1, 10, ra), "\\.[0-9]+"))
+                    zd1 = Math.Max(zd1, m.Length - 1);
             }
+            Assert.Equal(1, zd1);                                              // 十分位：有一位小数，没有两位
+            Assert.Equal(3, zd3);                                              // 最多 BLXS 位，也能到 BLXS 位
         }
 
         [Fact]
