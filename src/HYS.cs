@@ -72,21 +72,23 @@ namespace JJXC
 	        char[] f=new char[30];
 	        String S= "";
 
-	        // Collects characters up to the next operator or bracket. Spaces are dropped.
+	        // Collects characters up to the next operator or bracket. Spaces are dropped. A sign
+	        // at the start is kept as part of the number.
 	        while(HH.s[HH.i]!='\0'&&HH.s[HH.i]!='+'&&HH.s[HH.i]!='-'&&HH.s[HH.i]!='('&&HH.s[HH.i]!=')'
 		        &&HH.s[HH.i]!='='&&HH.s[HH.i]!='^'&&HH.s[HH.i]!='*'&&HH.s[HH.i]!='/' 
                 &&HH.s[HH.i] != '[' && HH.s[HH.i] != ']' && HH.s[HH.i] != '{' && HH.s[HH.i] != '}'||
-		        (uu==0 && (HH.s[HH.i]!='-'||HH.s[HH.i]!='+')))
+		        (uu==0 && (HH.s[HH.i]=='-'||HH.s[HH.i]=='+')))
 	        {
 		        if(HH.s[HH.i]!=' ') f[uu++]=HH.s[HH.i];
 		        HH.i++;
 	        }
 	        f[uu]='\0';
             S= QT.SzToString(f);
-	        // A lone non-digit character, or nothing at all, reads as 0.
+	        // Text that is not a number, such as a lone non-digit character, or nothing at all,
+	        // reads as 0.
 	        if(S.Length>0)
                 if(S.Length==1 && (f[0]>='0' && f[0]<='9') || (S.Length>1))
-                    a=Convert.ToDouble(S);
+                    double.TryParse(S, out a);  //不是数时 a 得 0
                 else a=0;
 	        else a=0;
 	        // c gets the character that ended the number, and the cursor moves past it so the
@@ -157,7 +159,7 @@ namespace JJXC
             QT.StringToSz(HH.s, Text);
             jj = input_str();
             if (HH.s[0] == '\0') System.Windows.Forms.MessageBox.Show("给的是空串！");
-            rr = BDS_QZ('\0');
+            if (jj != 0) rr = BDS_QZ('\0');  //括号不匹配时不求值，得 0
             return rr;
         }
         public static int S_int(String Text)
@@ -168,7 +170,7 @@ namespace JJXC
             QT.StringToSz(HH.s, Text);
             jj = input_str();
             if (HH.s[0] == '\0') System.Windows.Forms.MessageBox.Show("给的是空串！");
-            rr = BDS_QZ('\0');
+            if (jj != 0) rr = BDS_QZ('\0');  //括号不匹配时不求值，得 0
             // The cast truncates toward zero: 7.9 gives 7 and -7.9 gives -7.
             jj = (int)rr;
             return jj;

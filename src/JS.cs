@@ -29,8 +29,8 @@ namespace JJXC
             // at most 5 numbers.
             if (JJ.SJGS > 1 && JJ.SJGS < 16 && JJ.TL > 0 && ((JJ.SJGS <= 15 && (JJ.SJFW >= 100 || JJ.SF == 3)) || (JJ.SJFW == 10 && JJ.SF < 3 && JJ.SJGS <= 5)))//随机个数
             {
-                YSCK YSCK = new YSCK();
-                YSCK.ShowDialog();
+                using (YSCK YSCK = new YSCK())  //关闭后释放
+                    YSCK.ShowDialog();
             }
         }
 
@@ -76,8 +76,8 @@ namespace JJXC
             // No dialog opens when CC.CS is 1.
             if (CC.SJGS > 1 && CC.TL > 0 && CC.SJGS <= 15 && CC.CS != 1)
             {
-                YSCK YSCK = new YSCK();
-                YSCK.ShowDialog();
+                using (YSCK YSCK = new YSCK())  //关闭后释放
+                    YSCK.ShowDialog();
             }
         }
 
@@ -870,7 +870,7 @@ namespace JJXC
                 if (arrNum[i] == tmp)
                 {
                     tmp = ra.Next(minValue, maxValue);//随机生成一个数字
-                    getNum(arrNum, tmp, minValue, maxValue, ra);
+                    return getNum(arrNum, tmp, minValue, maxValue, ra);  //新数也要查过整个数组
                 }
             }
             return tmp;
@@ -939,8 +939,8 @@ namespace JJXC
             HS.WY_da = ZS_HS.WY_da;
             if (HS.SJGS > 1 && HS.TL > 0 && HS.SJGS <= 15)
             {
-                YSCK YSCK = new YSCK();
-                YSCK.ShowDialog();
+                using (YSCK YSCK = new YSCK())  //关闭后释放
+                    YSCK.ShowDialog();
             }
 
         }

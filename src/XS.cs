@@ -36,7 +36,7 @@ namespace JJXC
             //如果是生成器
             if (HS.SJGS > 1 && HS.TL > 0 && HS.SJGS <= 15)
             {
-                new YSCK().ShowDialog();
+                using (YSCK YSCK = new YSCK()) YSCK.ShowDialog();  //关闭后释放
             }
         }
         //混合加减计算
@@ -331,7 +331,7 @@ namespace JJXC
             }
             if (CC.SJGS > 1 && CC.TL > 0 && CC.SJGS <= 15 && CC.CS!=1)//如果是算式生成器
             {
-                new YSCK().ShowDialog();
+                using (YSCK YSCK = new YSCK()) YSCK.ShowDialog();  //关闭后释放
             }            
         }
         //除法计算
@@ -385,7 +385,7 @@ namespace JJXC
             // 50 keeps it closed; SF 1, SJFW 10, SJGS 4 opens it.
             if (JJ.SJGS > 1 && JJ.SJGS <16 && JJ.TL > 0 && !((JJ.SJGS > 15 || (JJ.SJFW < 100 && JJ.SF != 3)) && (!(JJ.SJFW == 10 && JJ.SF < 3) || JJ.SJGS > 5)))//如果是算式生成器
             {
-                new YSCK().ShowDialog();
+                using (YSCK YSCK = new YSCK()) YSCK.ShowDialog();  //关闭后释放
             }
         }
         //加减法计算

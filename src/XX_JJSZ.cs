@@ -559,10 +559,10 @@ namespace JJXC
                 {
                     XS_JJ.BLXS = 8;
                 }
-                // The boxes take only digits (QT.KeyPress), so byte.Parse throws only on values
-                // above 255, and nothing here catches it.
-                XS_JJ.TL = byte.Parse(this.textBox1.Text);
-                XS_JJ.SJGS = byte.Parse(this.textBox2.Text);
+                // Text that is not a number from 0 to 255, such as 300 or pasted letters, reads as
+                // 0, which the check below rejects.
+                byte.TryParse(this.textBox1.Text, out XS_JJ.TL);
+                byte.TryParse(this.textBox2.Text, out XS_JJ.SJGS);
                 // Accept only 2 to 15 operands and at least one question. One-digit numbers with
                 // addition only or subtraction only allow at most 5 operands. Every other case
                 // needs a range of at least 100 or the mixed operation. For example, one-digit

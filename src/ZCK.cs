@@ -129,12 +129,12 @@ namespace JJXC
 
         private void XX_JJSZToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new XX_JJSZ().ShowDialog();
+            using (XX_JJSZ XX_JJSZ = new XX_JJSZ()) XX_JJSZ.ShowDialog();  //关闭后释放
         }
 
         private void BZCKToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new BZCK().ShowDialog();
+            using (BZCK BZCK = new BZCK()) BZCK.ShowDialog();  //关闭后释放
         }
 
         private void TCToolStripMenuItem_Click(object sender, EventArgs e)

@@ -132,8 +132,8 @@ namespace JJXC
         private void panel3_Click(object sender, EventArgs e)
         {
             // Shown modally, so this window stays blocked until help closes. Each click builds a
-            // fresh help form.
-            new BZCK().ShowDialog();
+            // fresh help form, released once it closes.
+            using (BZCK BZCK = new BZCK()) BZCK.ShowDialog();
         }
 
         private void panel3_MouseEnter(object sender, EventArgs e)

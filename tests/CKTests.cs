@@ -123,6 +123,10 @@ namespace JJXC.Tests
                 Assert.Equal(5, XS_JJ.SJGS);                           // 一位数的加法最多 5 个数
                 Assert.Equal("5", C<TextBox>(w, "textBox2").Text);
                 Assert.True(w.Visible);
+                C<TextBox>(w, "textBox1").Text = "300";                 // 题量超过 255：不收，窗口不关
+                C<Button>(w, "button1").PerformClick();
+                Assert.True(w.Visible);
+                C<TextBox>(w, "textBox1").Text = "20";
                 C<Button>(w, "button1").PerformClick();
                 Assert.False(w.Visible);
             }

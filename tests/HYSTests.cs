@@ -17,6 +17,8 @@ namespace JJXC.Tests
         [InlineData("8/0+1", 1)]            // 除以 0 的项为 0
         [InlineData("3*-4", -12)]           // 数前的符号
         [InlineData("5--3", 8)]
+        [InlineData("(2+)*3", 6)]           // 空的分量得 0，不吞掉其后的括号
+        [InlineData("2+ab", 2)]             // 不是数的分量得 0
         public void S_DoubleKeepsPrecedenceBracketsAndSigns(string text, double value)
         {
             Assert.Equal(value, HYS.S_Double(text), 9);
@@ -33,8 +35,11 @@ namespace JJXC.Tests
         public void NothingOfAnEarlierExpressionStaysBehind()
         {
             HYS.S_Double("12345+6");
-            // 读数时会越过 "1+" 后的第一个 '\0'，后面不能留有上一个算式的字符。
+            // 读到 '\0' 即止，读不进上一个算式留在数组里的字符。
             Assert.Equal(1, HYS.S_Double("1+"));
+            QT.StringToSz(HH.s, "12345+6");
+            HH.s[0] = '\0'; HH.i = 0;                  // 空串，其后留着上一个算式
+            Assert.Equal(0, HYS.BDS_QZ('\0'));
         }
 
         [Fact]
