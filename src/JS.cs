@@ -229,7 +229,7 @@ namespace JJXC
                     // The multiplicand limit shares maxValue among the other SJGS-1 factors. With
                     // maxValue 1000, jj 5 and three numbers it is 1000/(5*2) = 100. It is then
                     // capped by maxValue and CC.W and raised to at least 10.
-                    shu1 = (int)Math.Floor((double)(maxValue / (jj * (CC.SJGS - 1)))); //被乘数上限
+                    shu1 = maxValue / (jj * (CC.SJGS - 1)); //被乘数上限
                     if (shu1 > 10 * CC.WS && CC.SJGS>3)
                         shu1 /= 3;
                     if (shu1 > z)
@@ -532,7 +532,7 @@ namespace JJXC
                 // margin of maxValue and more terms follow, the first term among the first six that
                 // is larger than the margin is moved toward zero by it, and the total is summed
                 // again. With maxValue 100, 60 + 33 = 93 turns 60 into 50 and the total into 83.
-                shuu = Math.Floor((double)maxValue * 0.1);
+                shuu = Math.Floor(maxValue * 0.1);
                 if ((i < num - 1) && (Math.Abs(shu2) >= maxValue - shuu))
                 {
                     if (Math.Abs(arrayNum[0]) > shuu)
@@ -621,7 +621,7 @@ namespace JJXC
             arrayNum[0] = shu * ZFH(JJ.FH, ra);
             shu2 = arrayNum[0];
             double shuu;
-            shuu = Math.Floor((double)maxValue * 0.1);
+            shuu = Math.Floor(maxValue * 0.1);
             for (i = 1; i <= num - 1; i++)
             {
                 shu1 = 0;
@@ -885,7 +885,7 @@ namespace JJXC
             int flag = 0;
             while (i <= arrNum.Length - 1)
             {
-                sum += (int)arrNum[i++];
+                sum += arrNum[i++];
             }
             if (sum > M)
                 flag = 1;

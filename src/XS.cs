@@ -49,7 +49,7 @@ namespace JJXC
             string zfc;
             if (!(LS.TLjs >= HS.TL || LS.CZZC != "") )
             {
-                LS.TLjs = (byte)(LS.TLjs + 1);
+                LS.TLjs++;
                 LS.KSsj = DateTime.Now;
                 //加载算式，全随机方式，注意生成的算式中可能含有负数
                 BT.SCDXS(HS.SJGS, R);
@@ -282,7 +282,7 @@ namespace JJXC
             // 114.99999999999999, becomes 115 before Floor instead of 114. Floor rounds negatives
             // down: -2.35 with BLXS 2 gives -235. Values beyond decimal's range throw
             // OverflowException.
-            decimal hz = (decimal)(Double)(x * i);
+            decimal hz = (decimal)(x * i);
             hz = Math.Floor(hz);
             return (hz.ToString());
         }
@@ -343,7 +343,7 @@ namespace JJXC
             
             if (!(LS.TLjs >= CC.TL || LS.CZZC != ""))
             {
-                LS.TLjs = (byte)(LS.TLjs + 1);
+                LS.TLjs++;
                 LS.KSsj = DateTime.Now;
                 JS.getRandomNum_cheng(CC.SJGS, 1, CC.SJFW);
                 // FZ_zfc reads LS.TLs, so the generator call must come first. No negative check is
@@ -397,7 +397,7 @@ namespace JJXC
             string zfc;
             if (!(LS.TLjs >= JJ.TL || LS.CZZC != ""))
             {
-                LS.TLjs = (byte)(LS.TLjs + 1);
+                LS.TLjs++;
                 LS.KSsj = DateTime.Now;                
                 // Any other SF leaves LS.TLs as it was, so the previous question's text is
                 // rescaled.
