@@ -186,7 +186,6 @@ namespace JJXC
             int shu = 1;
             int d = 1;
             int shu1 = 1;
-            int count;//方法中位数
             int fj;
             do
             {
@@ -194,7 +193,6 @@ namespace JJXC
                 shu = 1;
                 d = 1;
                 shu1 = 1;
-                count = 0;
                 fj = 0;
                 j = 0;
                 SZYZ = 1;
@@ -902,8 +900,7 @@ namespace JJXC
             if (LS.CZZC == "" && (((CT.BZ == 0) && (LS.TLjs <= JJ.TL)) || ((CT.BZ == 1) && (LS.TLjs <= CC.TL)) || ((CT.BZ == 3) && (LS.TLjs <= HS.TL))))
             {
                 TimeSpan ts = DateTime.Now.Subtract(beforDT);
-                string sss = Convert.ToString(ts.TotalSeconds);//总秒数
-                dS = double.Parse(sss);
+                dS = ts.TotalSeconds;//总秒数
                 // Seconds are rounded to two places: 3.456 s gives 346 and then 3.46. Each
                 // question's time adds to LS.ZSJZ.
                 dS = Math.Floor(dS * 100 + 0.5);

@@ -45,7 +45,6 @@ namespace JJXC
             // The cast keeps the low 32 bits of the tick count and, unchecked by default, cannot
             // throw.
             Random R = new Random((int)DateTime.Now.Ticks);
-            double jg;
             string zfc;
             if (!(LS.TLjs >= HS.TL || LS.CZZC != "") )
             {
@@ -75,9 +74,8 @@ namespace JJXC
                     vResult = HYS.S_Double(zfc);
                 }
                 LS.TLs = zfc;
-                jg = vResult;
                 //加载答数
-                LS.DA = jg;
+                LS.DA = vResult;
                 LS.DAYS = 0;
                 // Display signs are swapped in only after the answer was computed from the ASCII
                 // form.
@@ -252,10 +250,7 @@ namespace JJXC
                 }//为真时的for语句
                 for (i = 0; i <= r; i++)
                 {
-                    if (i == 0)  //组合字符串
-                        zfc = zfc + fm[i] + hz[i];
-                    else
-                        zfc = zfc + fm[i] + hz[i];
+                    zfc = zfc + fm[i] + hz[i];  //组合字符串
                 }
             }//外部if语句
             else
@@ -339,8 +334,6 @@ namespace JJXC
         {
             Random R = new Random((int)DateTime.Now.Ticks);
 
-            double jg;
-            
             if (!(LS.TLjs >= CC.TL || LS.CZZC != ""))
             {
                 LS.TLjs++;
@@ -349,9 +342,7 @@ namespace JJXC
                 // FZ_zfc reads LS.TLs, so the generator call must come first. No negative check is
                 // made in this drill.
                 LS.TLs = FZ_zfc(LS.TLs, CC.CLX, CC.BLXS, CC.WS, R);                
-                double vResult = HYS.S_Double(LS.TLs);
-                jg = vResult;
-                LS.DA = jg;
+                LS.DA = HYS.S_Double(LS.TLs);
                 LS.DAYS = 0;
                 LS.TLs = LS.TLs.Replace("/", "÷");
                 LS.TLs = LS.TLs.Replace("*", "×");
@@ -393,7 +384,6 @@ namespace JJXC
         {
             Random R = new Random((int)DateTime.Now.Ticks);
 
-            double jg = 0;
             string zfc;
             if (!(LS.TLjs >= JJ.TL || LS.CZZC != ""))
             {
@@ -438,9 +428,8 @@ namespace JJXC
                 }
 
                 LS.TLs = zfc;
-                jg = vResult;
                 //加载答数
-                LS.DA = jg;
+                LS.DA = vResult;
                 LS.DAYS = 0;
             }
             else
