@@ -46,7 +46,7 @@ namespace JJXC
             // throw.
             Random R = new Random((int)DateTime.Now.Ticks);
             string zfc;
-            if (!(LS.TLjs >= HS.TL || LS.CZZC != "") )
+            if (LS.TLjs < HS.TL && LS.CZZC == "")
             {
                 LS.TLjs++;
                 LS.KSsj = DateTime.Now;
@@ -334,7 +334,7 @@ namespace JJXC
         {
             Random R = new Random((int)DateTime.Now.Ticks);
 
-            if (!(LS.TLjs >= CC.TL || LS.CZZC != ""))
+            if (LS.TLjs < CC.TL && LS.CZZC == "")
             {
                 LS.TLjs++;
                 LS.KSsj = DateTime.Now;
@@ -374,7 +374,7 @@ namespace JJXC
             // With SJGS from 2 to 15 and TL above 0, the window opens when SF is 3, when SJFW is
             // 100 or more, or when SJFW is 10, SF is below 3 and SJGS is at most 5. SF 1 with SJFW
             // 50 keeps it closed; SF 1, SJFW 10, SJGS 4 opens it.
-            if (JJ.SJGS > 1 && JJ.SJGS <16 && JJ.TL > 0 && !((JJ.SJGS > 15 || (JJ.SJFW < 100 && JJ.SF != 3)) && (!(JJ.SJFW == 10 && JJ.SF < 3) || JJ.SJGS > 5)))//如果是算式生成器
+            if (JJ.SJGS > 1 && JJ.SJGS < 16 && JJ.TL > 0 && ((JJ.SJGS <= 15 && (JJ.SJFW >= 100 || JJ.SF == 3)) || (JJ.SJFW == 10 && JJ.SF < 3 && JJ.SJGS <= 5)))//如果是算式生成器
             {
                 using (YSCK YSCK = new YSCK()) YSCK.ShowDialog();  //关闭后释放
             }
@@ -385,7 +385,7 @@ namespace JJXC
             Random R = new Random((int)DateTime.Now.Ticks);
 
             string zfc;
-            if (!(LS.TLjs >= JJ.TL || LS.CZZC != ""))
+            if (LS.TLjs < JJ.TL && LS.CZZC == "")
             {
                 LS.TLjs++;
                 LS.KSsj = DateTime.Now;                

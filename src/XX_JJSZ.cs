@@ -480,8 +480,8 @@ namespace JJXC
         private void button1_Click(object sender, EventArgs e)
         {
             // Leading whitespace is trimmed. If either box is empty, the click changes nothing.
-            this.textBox1.Text = this.textBox1.Text.TrimStart(new char[0]);
-            this.textBox2.Text = this.textBox2.Text.TrimStart(new char[0]);
+            this.textBox1.Text = this.textBox1.Text.TrimStart();
+            this.textBox2.Text = this.textBox2.Text.TrimStart();
             if ((this.textBox1.Text.Length > 0) && (this.textBox2.Text.Length > 0))
             {
                 if (this.radioButton1.Checked)
@@ -508,11 +508,11 @@ namespace JJXC
                 }
                 else if (this.radioButton21.Checked)
                 {
-                    XS_JJ.SJFW = 0x3e8;
+                    XS_JJ.SJFW = 1000;
                 }
                 else if (this.radioButton22.Checked)
                 {
-                    XS_JJ.SJFW = 0x2710;
+                    XS_JJ.SJFW = 10000;
                 }
                 else if (this.radioButton23.Checked)
                 {
@@ -568,7 +568,7 @@ namespace JJXC
                 // needs a range of at least 100 or the mixed operation. For example, one-digit
                 // addition with 7 operands is rejected, while one-digit mixed with 7 operands
                 // passes.
-                if ((((XS_JJ.SJGS > 1) && (XS_JJ.SJGS < 0x10)) && (XS_JJ.TL > 0)) && (((XS_JJ.SJGS <= 15) && ((XS_JJ.SJFW >= 100) || (XS_JJ.SF == 3))) || (((XS_JJ.SJFW == 10) && (XS_JJ.SF < 3)) && (XS_JJ.SJGS <= 5))))
+                if (XS_JJ.SJGS > 1 && XS_JJ.SJGS < 16 && XS_JJ.TL > 0 && ((XS_JJ.SJGS <= 15 && (XS_JJ.SJFW >= 100 || XS_JJ.SF == 3)) || (XS_JJ.SJFW == 10 && XS_JJ.SF < 3 && XS_JJ.SJGS <= 5)))
                 {
                     this.Close();
                 }
@@ -577,13 +577,13 @@ namespace JJXC
                     // On rejection the operand count is reset to its cap, which is 5 for one-digit
                     // addition or subtraction and 15 otherwise. The other choices written above
                     // stay stored in XS_JJ.
-                    if ((XS_JJ.SJFW == 10) && (XS_JJ.SF < 3))
+                    if (XS_JJ.SJFW == 10 && XS_JJ.SF < 3)
                     {
-                        this.textBox2.Text = 5.ToString();
+                        this.textBox2.Text = "5";
                     }
                     else
                     {
-                        this.textBox2.Text = 15.ToString();
+                        this.textBox2.Text = "15";
                     }
                     XS_JJ.SJGS = byte.Parse(this.textBox2.Text);
                 }
@@ -647,11 +647,11 @@ namespace JJXC
             {
                 this.radioButton20.Checked = true;
             }
-            else if (XS_JJ.SJFW == 0x3e8)
+            else if (XS_JJ.SJFW == 1000)
             {
                 this.radioButton21.Checked = true;
             }
-            else if (XS_JJ.SJFW == 0x2710)
+            else if (XS_JJ.SJFW == 10000)
             {
                 this.radioButton22.Checked = true;
             }
