@@ -467,13 +467,13 @@ namespace JJXC
                 {
                     if (JJ.SF == 2)
                     {
-                        getRandomNum_jan(JJ.SJGS, 1, JJ.SJFW);
+                        getRandomNum_jian(JJ.SJGS, 1, JJ.SJFW);
                     }
                     else
                     {
                         if (JJ.SF == 3)
                         {
-                            getRandomNum_jia_jan(JJ.SJGS, 1, JJ.SJFW);
+                            getRandomNum_jia_jian(JJ.SJGS, 1, JJ.SJFW);
                         }
                     }
                 }
@@ -598,7 +598,7 @@ namespace JJXC
             return arrayNum;
         }
         //随机生产减法运算
-        public static int[] getRandomNum_jan(int num, int minValue, int maxValue)
+        public static int[] getRandomNum_jian(int num, int minValue, int maxValue)
         {
             Random ra = new Random((int)DateTime.Now.Ticks);
             int[] arrayNum = new int[num];
@@ -775,7 +775,7 @@ namespace JJXC
             LS.DA = shu2;//计算正确答案
             return arrayNum;
         }
-        public static int[] getRandomNum_jia_jan(int num, int minValue, int maxValue)
+        public static int[] getRandomNum_jia_jian(int num, int minValue, int maxValue)
         {
             Random ra = new Random((int)DateTime.Now.Ticks);
             int[] arrayNum = new int[num]; //数值

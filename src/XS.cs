@@ -397,11 +397,11 @@ namespace JJXC
                 }
                 else if (JJ.SF == 2)
                 {
-                    JS.getRandomNum_jan(JJ.SJGS, 1, JJ.SJFW);
+                    JS.getRandomNum_jian(JJ.SJGS, 1, JJ.SJFW);
                 }
                 else if (JJ.SF == 3)
                 {
-                    JS.getRandomNum_jia_jan(JJ.SJGS, 1, JJ.SJFW);
+                    JS.getRandomNum_jia_jian(JJ.SJGS, 1, JJ.SJFW);
                 }
                 // FZ_zfc only treats ASCII + - * / ^ as operators. A number after a full-width
                 // sign would get fh ' ', receive no hz value and drop out of the rebuilt
